@@ -74,7 +74,7 @@ namespace UnityEngine
 
     public record struct Vector3(float x, float y, float z);
 
-    public record struct Quaternion(float x, float y, float z, float w);
+    public struct Quaternion { }
 
     public class MonoBehaviour : Object
     {
