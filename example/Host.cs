@@ -125,11 +125,11 @@ public static class Host
                 case null:
                     break;
                 case "wait":
-                    for (int frames = (int)(Parse<float>(words, 1) / Step); frames > 0; frames--)
+                    for (int frames = (int)((float)Parse(words, 1, typeof(float)) / Step); frames > 0; frames--)
                         Engine.Frame(Step);
                     break;
                 case "shoot":
-                    Shoot(words.Length > 1 ? Parse<int>(words, 1) : 100);
+                    Shoot(words.Length > 1 ? (int)Parse(words, 1, typeof(int)) : 100);
                     break;
                 default:
                     Tap(words);
@@ -144,11 +144,11 @@ public static class Host
         return State();
     }
 
-    static T Parse<T>(string[] words, int index)
+    static object Parse(string[] words, int index, Type type)
     {
         if (words.Length <= index)
             throw new ArgumentException($"{words[0]} takes an argument");
-        return (T)Convert.ChangeType(words[index], typeof(T), CultureInfo.InvariantCulture);
+        return Convert.ChangeType(words[index], type, CultureInfo.InvariantCulture);
     }
 
     /// <summary>What the player's gun and the dinosaur's hit and reward scripts would do.</summary>
@@ -163,15 +163,19 @@ public static class Host
 
     static void Tap(string[] words)
     {
-        var script = Scripts.FirstOrDefault(s => s.GetType().GetMethod(words[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) != null);
-        if (script == null)
-            throw new ArgumentException($"no button calls {words[0]} in {SceneManager.GetActiveScene().name}");
-        var method = script.GetType().GetMethod(words[0]);
-        var parameters = method.GetParameters();
-        if (parameters.Length != words.Length - 1)
-            throw new ArgumentException($"{words[0]} takes {parameters.Length} argument(s)");
-        var args = parameters.Select((p, i) => Convert.ChangeType(words[i + 1], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
-        method.Invoke(script, BindingFlags.DoNotWrapExceptions, null, args, null);
+        foreach (var script in Scripts)
+        {
+            var method = script.GetType().GetMethod(words[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            if (method == null)
+                continue;
+            var parameters = method.GetParameters();
+            if (parameters.Length != words.Length - 1)
+                throw new ArgumentException($"{words[0]} takes {parameters.Length} argument(s)");
+            var args = parameters.Select((p, i) => Parse(words, i + 1, p.ParameterType)).ToArray();
+            method.Invoke(script, BindingFlags.DoNotWrapExceptions, null, args, null);
+            return;
+        }
+        throw new ArgumentException($"no button calls {words[0]} in {SceneManager.GetActiveScene().name}");
     }
 
     /// <summary>The loaded scene, the panels shown with their texts, the dinosaurs left and what is saved.</summary>
