@@ -545,16 +545,16 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// Waits three seconds after the last dinosaur is gone, then shows the level-complete screen
-    /// once. Togel starts true in Start and is cleared here, so later copies of this coroutine do
-    /// nothing.
+    /// once, if the game panel still shows. Togel starts true in Start and is cleared here, so
+    /// later copies of this coroutine do nothing.
     /// </summary>
     IEnumerator Complete()
     {
         yield return new WaitForSeconds(3f);
         // Togel must be checked and cleared together with the panel switch. The LevelCompletePanel
-        // case adds currentScore to the saved total and may unlock a level, so running it twice
-        // would pay out twice.
-        if (Togel == true)
+        // case adds currentScore to the saved total and may unlock a level, so running it twice,
+        // or after game over has banked the round, would pay out twice.
+        if (Togel == true && GamePanel.activeSelf == true)
         {
             Gamepanel("LevelCompletePanel");
             Togel = false;

@@ -86,10 +86,13 @@ public class GameTests
     {
         PlayerPrefs.SetInt("TotalScore", 500);
         PlayerPrefs.SetInt("ForestLevel", 2);
-        Play("SelectScene Forest", "SelectLevel 2", "StartGame", "shoot 70", "Gamepanel GameOverPanel");
+        Play("SelectScene Forest", "SelectLevel 2", "StartGame", "shoot 70", "shoot 30", "Gamepanel GameOverPanel");
         Assert.Equal(new[] { "GameOverPanel" }, Shown());
-        Assert.Equal("REWARD :70", Host.Game.GOTotalCoins.text);
-        Assert.Equal(570, PlayerPrefs.GetInt("TotalScore"));
+        Assert.Equal("REWARD :100", Host.Game.GOTotalCoins.text);
+        Play("wait 4");
+        Assert.Equal(new[] { "GameOverPanel" }, Shown());
+        Assert.Equal(600, PlayerPrefs.GetInt("TotalScore"));
+        Assert.Equal(2, PlayerPrefs.GetInt("ForestLevel"));
     }
 
     [Fact]
